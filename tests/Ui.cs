@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AutoMate.WFD.Forms.Tests
+{
+    /// <summary>
+    /// Drives the dialogs as a user would: finds their controls by name, acts once a modal dialog
+    /// is up, and closes the message boxes they show.
+    /// </summary>
+    static class Ui
+    {
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs the action from the message loop that the next modal dialog starts.
+        /// </summary>
+        public static void WhenShown(Action action)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { timer.Stop(); timer.Dispose(); action(); };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Runs the action, closing each message box it shows; returns their captions.
+        /// </summary>
+        public static List<string> MessageBoxes(Action action)
+        {
+            List<Form> before = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+                before.Add(form);
+            List<string> captions = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                List<Form> open = new List<Form>();
+                foreach (Form form in Application.OpenForms)
+                    open.Add(form);
+                foreach (Form form in open)
+                {
+                    if (!before.Contains(form))
+                    {
+                        captions.Add(form.Text);
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return captions;
+        }
+
+        /// <summary>
+        /// Clicks a control that has no PerformClick, such as a picture box.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// What the action writes on standard output.
+        /// </summary>
+        public static string Output(Action action)
+        {
+            TextWriter saved = Console.Out;
+            StringWriter writer = new StringWriter();
+            Console.SetOut(writer);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(saved);
+            }
+            return writer.ToString();
+        }
+    }
+}
