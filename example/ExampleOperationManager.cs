@@ -65,6 +65,25 @@ namespace Example
         public DialogResult ShowAddTriggerForm(string ParentID) { throw new NotSupportedException(); }
         public void ClearEvent_ShowPropertyPanelRequested() { ShowPropertyPanelRequested = null; }
         public void RaiseConstructEditRequested() { throw new NotSupportedException(); }
-        public string ShowExpressionBuilder(string Expression, Form ParentForm) { throw new NotSupportedException(); }
+
+        /// <summary>
+        /// A small prompt in place of the designer's expression builder: the user edits the
+        /// expression; Cancel gives an empty string.
+        /// </summary>
+        public string ShowExpressionBuilder(string Expression, Form ParentForm)
+        {
+            using (Form prompt = new Form())
+            {
+                TextBox txtExpression = new TextBox { Name = "txtExpression", Text = Expression, Location = new Point(12, 12), Width = 336 };
+                Button btnOK = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Location = new Point(192, 44) };
+                Button btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(273, 44) };
+                prompt.Text = "Expression builder";
+                prompt.ClientSize = new Size(360, 80);
+                prompt.Controls.AddRange(new Control[] { txtExpression, btnOK, btnCancel });
+                prompt.AcceptButton = btnOK;
+                prompt.CancelButton = btnCancel;
+                return prompt.ShowDialog(ParentForm) == DialogResult.OK ? txtExpression.Text : string.Empty;
+            }
+        }
     }
 }

@@ -26,8 +26,17 @@ namespace Example
                     VariableConstruct variable = NewVariable(manager, mode);
                     Console.WriteLine(Edit(new VariableForm(), manager) ? Describe(variable) : "cancelled");
                     return 0;
+                case "evaluation":
+                    WorkFlowConditionConstruct condition = NewCondition(manager, args.Length > 1 ? args[1] : "");
+                    Console.WriteLine(Edit(new EvaluationForm(), manager) ? "Expression=" + condition.Expression : "cancelled");
+                    return 0;
+                case "decision":
+                    WorkFlowLinkConstruct link = NewLink(manager, args.Length > 1 ? args[1] : "True");
+                    Console.WriteLine(Edit(new DecisionForm(), manager)
+                        ? string.Format("ResultType={0} Value={1}", link.ResultType, link.Value) : "cancelled");
+                    return 0;
                 default:
-                    Console.Error.WriteLine("usage: Example.exe variable|array|dataset");
+                    Console.Error.WriteLine("usage: Example.exe variable|array|dataset|evaluation [expression]|decision [True|False|Default|text]");
                     return 2;
             }
         }
@@ -43,6 +52,29 @@ namespace Example
             manager.CurrentWorkflow.Variables.Add(variable);
             manager.CurrentVariable = variable;
             return variable;
+        }
+
+        /// <summary>
+        /// The workflow's condition item, holding the expression, made current.
+        /// </summary>
+        public static WorkFlowConditionConstruct NewCondition(ExampleOperationManager manager, string expression)
+        {
+            WorkFlowConditionConstruct condition = new WorkFlowConditionConstruct { Expression = expression };
+            manager.CurrentWorkflowItem = condition;
+            return condition;
+        }
+
+        /// <summary>
+        /// The workflow's link with the result True, False, Default or any other text, made current.
+        /// </summary>
+        public static WorkFlowLinkConstruct NewLink(ExampleOperationManager manager, string result)
+        {
+            WorkFlowLinkConstruct link = new WorkFlowLinkConstruct { Value = result };
+            link.ResultType = result == "True" ? ResultType.RESULT_TYPE_TRUE
+                : result == "False" ? ResultType.RESULT_TYPE_FALSE
+                : result == "Default" ? ResultType.RESULT_TYPE_DEFAULT : ResultType.RESULT_TYPE_OTHER;
+            manager.CurrentWorkflowLink = link;
+            return link;
         }
 
         /// <summary>
