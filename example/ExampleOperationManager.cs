@@ -23,6 +23,15 @@ namespace Example
             CurrentWorkflow.Variables.Add(new VariableConstruct { Name = "Done", DataType = GlobalDataType.Boolean });
             CurrentWorkflow.Variables.Add(new VariableConstruct { Name = "Found", DataType = GlobalDataType.Boolean });
             CurrentWorkflow.Variables.Add(new VariableConstruct { Name = "Names", DataType = GlobalDataType.Array });
+
+            Agents.Add(new AgentConstruct { ID = "agent-1", Name = "BuildServer" });
+            Agents.Add(new AgentConstruct { ID = "agent-2", Name = "Desktop01" });
+            Agents.Add(new AgentConstruct { ID = "agent-3", Name = "Laptop" });
+            Agents.Add(new AgentConstruct { ID = "agent-4", Name = "Kiosk" });
+            ConnectedAgents.Add(new ConnectionInformation { AgentID = "agent-1", Type = DirectorToAgentRequest.Attach });
+            ConnectedAgents.Add(new ConnectionInformation { AgentID = "agent-2", Type = DirectorToAgentRequest.Connect });
+            ConnectedAgents.Add(new ConnectionInformation { AgentID = "agent-4", Type = DirectorToAgentRequest.Disconnect });
+            CurrentWorkflowItem = new WorkFlowItemConstruct { AgentID = "agent-2" };
         }
 
         public BindingList<AgentConstruct> Agents { get; } = new BindingList<AgentConstruct>();

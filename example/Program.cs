@@ -35,8 +35,16 @@ namespace Example
                     Console.WriteLine(Edit(new DecisionForm(), manager)
                         ? string.Format("ResultType={0} Value={1}", link.ResultType, link.Value) : "cancelled");
                     return 0;
+                case "wizard":
+                    WizardForm wizard = new WizardForm();
+                    wizard.RootNode = ObjectTree();
+                    Console.WriteLine(Edit(wizard, manager) ? Describe(wizard.AssignedConstructInfo) : "cancelled");
+                    return 0;
+                case "agents":
+                    Console.WriteLine(Edit(new AgentsDialog(), manager) ? "AgentID=" + manager.CurrentWorkflowItem.AgentID : "cancelled");
+                    return 0;
                 default:
-                    Console.Error.WriteLine("usage: Example.exe variable|array|dataset|evaluation [expression]|decision [True|False|Default|text]");
+                    Console.Error.WriteLine("usage: Example.exe variable|array|dataset|evaluation [expression]|decision [True|False|Default|text]|wizard|agents");
                     return 2;
             }
         }
@@ -86,11 +94,37 @@ namespace Example
             {
                 form.OperationManager = manager;
                 form.BindData();
-                if (form.ShowDialog() != DialogResult.OK)
-                    return false;
-                form.UnbindData();
-                return true;
+                // Unbinds as the dialog closes with OK, while its controls still hold the choice:
+                // under Mono a tree view's selection is gone once the dialog's window is.
+                form.FormClosed += (sender, e) =>
+                {
+                    if (form.DialogResult == DialogResult.OK)
+                        form.UnbindData();
+                };
+                return form.ShowDialog() == DialogResult.OK;
             }
+        }
+
+        /// <summary>
+        /// A folder holding a workflow, a task and a file, with image indexes into WizardForm's list.
+        /// </summary>
+        public static TreeNode ObjectTree()
+        {
+            TreeNode folder = ObjectNode("Examples", ConstructType.Folder, 0);
+            folder.Nodes.Add(ObjectNode("Nightly backup", ConstructType.WorkFlow, 22));
+            folder.Nodes.Add(ObjectNode("Copy reports", ConstructType.Task, 2));
+            folder.Nodes.Add(ObjectNode("report.csv", ConstructType.AutomationObjectFile, 3));
+            return folder;
+        }
+
+        static TreeNode ObjectNode(string name, ConstructType type, int image)
+        {
+            return new TreeNode(name, image, image) { Tag = new AutomationObjectInfoConstruct { AutomationObjectType = type, Name = name } };
+        }
+
+        public static string Describe(AutomationObjectInfoConstruct info)
+        {
+            return string.Format("AutomationObjectType={0} Name={1}", info.AutomationObjectType, info.Name);
         }
 
         public static string Describe(VariableConstruct v)
