@@ -1,54 +1,18 @@
 namespace AutoMate.WFD.Forms {
     /// <summary>
-    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    ///   The dialogs' strings and images, read from Properties/Resources.resx; the two classes below
+    ///   read the same resources under the names that the dialogs use for them.
     /// </summary>
-    // The dialogs' strings and images, from Resources.resx; the two classes below read the same
-    // resources under the names that the dialogs use for them.
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal class Resources {
         
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        internal Resources() {
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("AutoMate.WFD.Forms.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-        
         internal static string GetString(string name) {
-            return ResourceManager.GetString(name, resourceCulture);
+            return Properties.Resources.ResourceManager.GetString(name, Properties.Resources.Culture);
         }
         
         internal static global::System.Drawing.Bitmap GetBitmap(string name) {
-            return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject(name, resourceCulture)));
+            return ((global::System.Drawing.Bitmap)(Properties.Resources.ResourceManager.GetObject(name, Properties.Resources.Culture)));
         }
         
         internal static string AGENTPANEL_VALIDATIONERROR { get { return GetString("AGENTPANEL_VALIDATIONERROR"); } }
