@@ -38,7 +38,7 @@ namespace AutoMate.WFD.Forms.Tests
 
         [Theory]
         [InlineData("x = 5", "=")]
-        [InlineData("Counter<=10", "<=")]
+        [InlineData("Counter>=10", ">=")]
         public void ASimpleComparisonIsReadIntoItsPartsAndWrittenBackTheSame(string expression, string op)
         {
             using (EvaluationForm form = Open(expression))
