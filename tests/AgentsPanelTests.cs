@@ -28,11 +28,8 @@ namespace AutoMate.WFD.Forms.Tests
         [Fact]
         public void AttachedOrConnectedAgentsAreBlackAndTheItemsAgentIsSelected()
         {
-            using (AgentsDialog dialog = new AgentsDialog())
+            using (AgentsDialog dialog = Ui.Open(new AgentsDialog(), manager))
             {
-                dialog.OperationManager = manager;
-                dialog.BindData();
-                dialog.Show();
                 ListView list = Ui.Find<ListView>(dialog, "lstAgents");
 
                 Assert.Equal(new[] { "BuildServer", "Desktop01", "Laptop", "Kiosk" },
@@ -46,11 +43,8 @@ namespace AutoMate.WFD.Forms.Tests
         [Fact]
         public void NoSelectionLeavesTheItemsAgent()
         {
-            using (AgentsDialog dialog = new AgentsDialog())
+            using (AgentsDialog dialog = Ui.Open(new AgentsDialog(), manager))
             {
-                dialog.OperationManager = manager;
-                dialog.BindData();
-                dialog.Show();
                 Ui.Find<ListView>(dialog, "lstAgents").SelectedItems.Clear();
 
                 Assert.True(dialog.ValidateData());

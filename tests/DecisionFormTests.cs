@@ -36,11 +36,8 @@ namespace AutoMate.WFD.Forms.Tests
         public void EachChoiceWritesItsResultTypeAndValue(string choice, ResultType type, string value)
         {
             WorkFlowLinkConstruct link = Program.NewLink(manager, "False");
-            using (DecisionForm form = new DecisionForm())
+            using (DecisionForm form = Ui.Open(new DecisionForm(), manager))
             {
-                form.OperationManager = manager;
-                form.BindData();
-                form.Show();
                 Ui.Find<RadioButton>(form, choice).Checked = true;
                 Ui.Find<TextBox>(form, "txtOther").Text = "Later";
                 form.UnbindData();

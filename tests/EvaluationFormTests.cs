@@ -14,11 +14,7 @@ namespace AutoMate.WFD.Forms.Tests
         EvaluationForm Open(string expression)
         {
             Program.NewCondition(manager, expression);
-            EvaluationForm form = new EvaluationForm();
-            form.OperationManager = manager;
-            form.BindData();
-            form.Show();
-            return form;
+            return Ui.Open(new EvaluationForm(), manager);
         }
 
         [Fact]
@@ -110,7 +106,7 @@ namespace AutoMate.WFD.Forms.Tests
                 Ui.Raise(second, "OnEnter", System.EventArgs.Empty);
                 Ui.WhenShown(() =>
                 {
-                    Form prompt = Application.OpenForms[Application.OpenForms.Count - 1];
+                    Form prompt = Ui.OpenForms().Single(open => open.Text == "Expression builder");
                     Ui.Find<TextBox>(prompt, "txtExpression").Text = "y";
                     Ui.Find<Button>(prompt, "btnOK").PerformClick();
                 });

@@ -20,12 +20,39 @@ namespace AutoMate.WFD.Forms.Tests
         }
 
         /// <summary>
-        /// Runs the action from the message loop that the next modal dialog starts.
+        /// Hands the dialog the manager, binds it and shows it without waiting.
+        /// </summary>
+        public static T Open<T>(T form, IOperationManager manager) where T : FormBase
+        {
+            form.OperationManager = manager;
+            form.BindData();
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// Runs the action from the message loop that the next modal dialog starts. Should it fail,
+        /// the dialogs opened since are closed, so that the test fails instead of waiting.
         /// </summary>
         public static void WhenShown(Action action)
         {
+            List<Form> before = OpenForms();
             Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) => { timer.Stop(); timer.Dispose(); action(); };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                timer.Dispose();
+                try
+                {
+                    action();
+                }
+                catch
+                {
+                    foreach (Form form in OpenForms())
+                        if (!before.Contains(form))
+                            form.Close();
+                }
+            };
             timer.Start();
         }
 
@@ -34,17 +61,12 @@ namespace AutoMate.WFD.Forms.Tests
         /// </summary>
         public static List<string> MessageBoxes(Action action)
         {
-            List<Form> before = new List<Form>();
-            foreach (Form form in Application.OpenForms)
-                before.Add(form);
+            List<Form> before = OpenForms();
             List<string> captions = new List<string>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                List<Form> open = new List<Form>();
-                foreach (Form form in Application.OpenForms)
-                    open.Add(form);
-                foreach (Form form in open)
+                foreach (Form form in OpenForms())
                 {
                     if (!before.Contains(form))
                     {
@@ -64,6 +86,17 @@ namespace AutoMate.WFD.Forms.Tests
                 timer.Dispose();
             }
             return captions;
+        }
+
+        /// <summary>
+        /// A copy of Application.OpenForms, which closing a form changes.
+        /// </summary>
+        public static List<Form> OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+                forms.Add(form);
+            return forms;
         }
 
         /// <summary>

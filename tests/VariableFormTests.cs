@@ -13,11 +13,7 @@ namespace AutoMate.WFD.Forms.Tests
         VariableForm Open(string mode)
         {
             Program.NewVariable(manager, mode);
-            VariableForm form = new VariableForm();
-            form.OperationManager = manager;
-            form.BindData();
-            form.Show();
-            return form;
+            return Ui.Open(new VariableForm(), manager);
         }
 
         [Fact]
