@@ -14,7 +14,7 @@ namespace Example
     {
         public AgentsDialog()
         {
-            AgentsPanel agents = new AgentsPanel { Name = "agentsPanel", Dock = DockStyle.Fill };
+            AgentsPanel agents = new AgentsPanel { Dock = DockStyle.Fill };
             m_Panels = new List<PanelBase> { agents };
 
             Button btnOK = new Button { Name = "btnOK", Text = "OK", Location = new Point(126, 10) };
