@@ -20,26 +20,29 @@ namespace AutoMate.WFD.Forms.Tests
             {
                 Assert.True(Ui.Find<RadioButton>(form, "radOther").Checked);
                 Assert.Equal("Maybe", Ui.Find<TextBox>(form, "txtOther").Text);
-                Ui.Find<RadioButton>(form, "radFalse").Checked = true;
+                Ui.Find<RadioButton>(form, "radTrue").Checked = true;
                 Ui.Find<Button>(form, "btnOK").PerformClick();
             });
 
             Assert.True(Program.Edit(form, manager));
-            Assert.Equal(ResultType.RESULT_TYPE_FALSE, link.ResultType);
-            Assert.Equal("False", link.Value);
+            Assert.Equal(ResultType.RESULT_TYPE_TRUE, link.ResultType);
+            Assert.Equal("True", link.Value);
         }
 
         [Theory]
-        [InlineData("radTrue", ResultType.RESULT_TYPE_TRUE, "True")]
+        [InlineData("radFalse", ResultType.RESULT_TYPE_FALSE, "False")]
         [InlineData("radOther", ResultType.RESULT_TYPE_OTHER, "Later")]
         [InlineData("radDefault", ResultType.RESULT_TYPE_DEFAULT, "Default")]
         public void EachChoiceWritesItsResultTypeAndValue(string choice, ResultType type, string value)
         {
-            WorkFlowLinkConstruct link = Program.NewLink(manager, "False");
+            WorkFlowLinkConstruct link = Program.NewLink(manager, "True");
             using (DecisionForm form = Ui.Open(new DecisionForm(), manager))
             {
+                TextBox other = Ui.Find<TextBox>(form, "txtOther");
+                Assert.False(other.Enabled);
                 Ui.Find<RadioButton>(form, choice).Checked = true;
-                Ui.Find<TextBox>(form, "txtOther").Text = "Later";
+                Assert.Equal(choice == "radOther", other.Enabled);
+                other.Text = "Later";
                 form.UnbindData();
             }
             Assert.Equal(type, link.ResultType);
