@@ -72,8 +72,7 @@ namespace AutoMate.WFD.Forms
             }
         }
         /// <summary>
-        /// The fonts are released in the finalizer rather than in Dispose, so they live until
-        /// garbage collection.
+        /// Releases the fonts of a form that was never disposed; Dispose releases them otherwise.
         /// </summary>
         ~VariableForm()
         {
@@ -324,6 +323,13 @@ namespace AutoMate.WFD.Forms
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (SegoeUI != null)
+                    SegoeUI.Dispose();
+                if (SegoeUILight != null)
+                    SegoeUILight.Dispose();
             }
             base.Dispose(disposing);
         }
