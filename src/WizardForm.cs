@@ -211,7 +211,8 @@ namespace AutoMate.WFD.Forms
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.treeExistingObjects = new System.Windows.Forms.TreeView();
-            this.Images16x16 = new System.Windows.Forms.ImageList();
+            this.components = new System.ComponentModel.Container();
+            this.Images16x16 = new System.Windows.Forms.ImageList(this.components);
             this.lblExistingObjects = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
