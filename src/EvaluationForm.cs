@@ -35,8 +35,9 @@ namespace AutoMate.WFD.Forms
 
 		private Control m_LastFocusedTextBox = null;
 
+		/// <summary>
 		/// Required designer variable.
-		/// 
+		/// </summary>
 		private IContainer components = null;
 
 		public EvaluationForm()
@@ -536,8 +537,9 @@ namespace AutoMate.WFD.Forms
 			}
 		}
 
+		/// <summary>
 		/// Clean up any resources being used.
-		/// 
+		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -550,9 +552,10 @@ namespace AutoMate.WFD.Forms
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.
-		/// 
+		/// </summary>
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EvaluationForm));
