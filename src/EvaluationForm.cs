@@ -221,8 +221,7 @@ namespace AutoMate.WFD.Forms
 			//of the workflow. For this check to work properly it must have one complete word
 			//not wrapped in quotes...otherwise it will be considered a constant text string.
 
-			bool result = m_OperationManager.IsValidVariableName(Expression);
-			return result;
+			return m_OperationManager.IsValidVariableName(Expression);
 		}
 		private void SetVisualStates()
 		{
