@@ -68,12 +68,12 @@ namespace AutoMate.WFD.Forms
             }
 
             // Preselects the item's current agent; if no agent matches, nothing is selected.
-            foreach (ListViewItem itm in lstAgents.Items)
+            foreach (ListViewItem item in lstAgents.Items)
             {
-                ObjectConstruct Agnt = (ObjectConstruct)itm.Tag;
-                if (Agnt.ID == wfi.AgentID)
+                ObjectConstruct agent = (ObjectConstruct)item.Tag;
+                if (agent.ID == wfi.AgentID)
                 {
-                    itm.Selected = true;
+                    item.Selected = true;
                     break;
                 }
             }
